@@ -8,7 +8,7 @@ namespace App
 {
     public class CreditsForm : Form
     {
-        private string apppath = Path.GetDirectoryName(Application.ExecutablePath) + StringDecoder.ia("");
+        private string apppath = Path.GetDirectoryName(Application.ExecutablePath) + StringDecoder.Decode("");
         private LocalizeMe l;
         /// <summary>
         /// Required designer variable.
@@ -53,9 +53,9 @@ namespace App
                 pl.Width = 16;
                 pl.Height = 13;
                 pl.SizeMode = PictureBoxSizeMode.CenterImage;
-                if (File.Exists(apppath + StringDecoder.ia("") + fl + StringDecoder.ia("")))
+                if (File.Exists(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode("")))
                 {
-                    pl.Image = new Bitmap(apppath + StringDecoder.ia("") + fl + StringDecoder.ia(""));
+                    pl.Image = new Bitmap(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode(""));
                 }
                 pl.Left = 194;
                 pl.Top = tp;
@@ -64,7 +64,7 @@ namespace App
                 ll.Height = 13;
                 ll.Left = 216;
                 ll.Top = tp; // the top position
-                ll.Text = l.getSingleValue(apppath + StringDecoder.ia("") + fl + StringDecoder.ia(""), StringDecoder.ia(""));
+                ll.Text = l.getSingleValue(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode(""), StringDecoder.Decode(""));
                 MoviePanel2.Controls.Add(pl);
                 MoviePanel2.Controls.Add(ll);
                 tp += lc;
@@ -76,8 +76,8 @@ namespace App
         {
             timer1.Enabled = true;
             l = new LocalizeMe(this);
-            if(l.LanguageStrings.ContainsKey(StringDecoder.ia("")))
-                Text = l.LanguageStrings[StringDecoder.ia("")]+StringDecoder.ia("");
+            if(l.LanguageStrings.ContainsKey(StringDecoder.Decode("")))
+                Text = l.LanguageStrings[StringDecoder.Decode("")]+StringDecoder.Decode("");
             
             PopulateFileList();
             MoviePanel2.Top = MoviePanel.Height; 
@@ -140,9 +140,9 @@ namespace App
             // Logo
             // 
             Logo.BackColor = System.Drawing.Color.Black;
-            Logo.Image = (System.Drawing.Image)(resources.GetObject(StringDecoder.ia("")));
+            Logo.Image = (System.Drawing.Image)(resources.GetObject(StringDecoder.Decode("")));
             Logo.Location = new System.Drawing.Point(12, 12);
-            Logo.Name = StringDecoder.ia("");
+            Logo.Name = StringDecoder.Decode("");
             Logo.Size = new System.Drawing.Size(200, 254);
             Logo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             Logo.TabIndex = 0;
@@ -150,58 +150,58 @@ namespace App
             // 
             // Address2Label
             // 
-            Address2Label.Font = new System.Drawing.Font(StringDecoder.ia(""), 27.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            Address2Label.Font = new System.Drawing.Font(StringDecoder.Decode(""), 27.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             Address2Label.Location = new System.Drawing.Point(218, 12);
-            Address2Label.Name = StringDecoder.ia("");
+            Address2Label.Name = StringDecoder.Decode("");
             Address2Label.Size = new System.Drawing.Size(382, 45);
             Address2Label.TabIndex = 1;
-            Address2Label.Text = StringDecoder.ia("");
+            Address2Label.Text = StringDecoder.Decode("");
             Address2Label.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // LicensedtoPhone
             // 
             LicensedtoPhone.Location = new System.Drawing.Point(218, 52);
-            LicensedtoPhone.Name = StringDecoder.ia("");
+            LicensedtoPhone.Name = StringDecoder.Decode("");
             LicensedtoPhone.Size = new System.Drawing.Size(187, 18);
             LicensedtoPhone.TabIndex = 2;
-            LicensedtoPhone.Text = StringDecoder.ia("");
+            LicensedtoPhone.Text = StringDecoder.Decode("");
             LicensedtoPhone.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // DisclaimerLabel
             // 
-            DisclaimerLabel.Font = new System.Drawing.Font(StringDecoder.ia(""), 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            DisclaimerLabel.Font = new System.Drawing.Font(StringDecoder.Decode(""), 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             DisclaimerLabel.Location = new System.Drawing.Point(220, 125);
-            DisclaimerLabel.Name = StringDecoder.ia("");
+            DisclaimerLabel.Name = StringDecoder.Decode("");
             DisclaimerLabel.Size = new System.Drawing.Size(377, 23);
             DisclaimerLabel.TabIndex = 3;
-            DisclaimerLabel.Text = StringDecoder.ia("");
+            DisclaimerLabel.Text = StringDecoder.Decode("");
             DisclaimerLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // LicensedtoLabel
             // 
             LicensedtoLabel.Location = new System.Drawing.Point(14, 9);
-            LicensedtoLabel.Name = StringDecoder.ia("");
+            LicensedtoLabel.Name = StringDecoder.Decode("");
             LicensedtoLabel.Size = new System.Drawing.Size(169, 19);
             LicensedtoLabel.TabIndex = 4;
-            LicensedtoLabel.Text = StringDecoder.ia("");
+            LicensedtoLabel.Text = StringDecoder.Decode("");
             LicensedtoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             LicensedtoLabel.UseMnemonic = false;
             // 
             // label2
             // 
             label2.Location = new System.Drawing.Point(189, 12);
-            label2.Name = StringDecoder.ia("");
+            label2.Name = StringDecoder.Decode("");
             label2.Size = new System.Drawing.Size(181, 16);
             label2.TabIndex = 5;
-            label2.Text = StringDecoder.ia("");
+            label2.Text = StringDecoder.Decode("");
             // 
             // label1
             // 
             label1.Location = new System.Drawing.Point(14, 98);
-            label1.Name = StringDecoder.ia("");
+            label1.Name = StringDecoder.Decode("");
             label1.Size = new System.Drawing.Size(169, 17);
             label1.TabIndex = 6;
-            label1.Text = StringDecoder.ia("");
+            label1.Text = StringDecoder.Decode("");
             label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             label1.UseMnemonic = false;
             // 
@@ -209,7 +209,7 @@ namespace App
             // 
             MoviePanel.Controls.Add(MoviePanel2);
             MoviePanel.Location = new System.Drawing.Point(219, 151);
-            MoviePanel.Name = StringDecoder.ia("");
+            MoviePanel.Name = StringDecoder.Decode("");
             MoviePanel.Size = new System.Drawing.Size(381, 115);
             MoviePanel.TabIndex = 8;
             // 
@@ -225,78 +225,78 @@ namespace App
             MoviePanel2.Controls.Add(label7);
             MoviePanel2.Controls.Add(label2);
             MoviePanel2.Location = new System.Drawing.Point(0, 0);
-            MoviePanel2.Name = StringDecoder.ia("");
+            MoviePanel2.Name = StringDecoder.Decode("");
             MoviePanel2.Size = new System.Drawing.Size(381, 115);
             MoviePanel2.TabIndex = 13;
             // 
             // LicensedtoEmail
             // 
             LicensedtoEmail.Location = new System.Drawing.Point(189, 79);
-            LicensedtoEmail.Name = StringDecoder.ia("");
+            LicensedtoEmail.Name = StringDecoder.Decode("");
             LicensedtoEmail.Size = new System.Drawing.Size(181, 16);
             LicensedtoEmail.TabIndex = 16;
-            LicensedtoEmail.Text = StringDecoder.ia("");
+            LicensedtoEmail.Text = StringDecoder.Decode("");
             // 
             // AddressLabel
             // 
             AddressLabel.Location = new System.Drawing.Point(189, 63);
-            AddressLabel.Name = StringDecoder.ia("");
+            AddressLabel.Name = StringDecoder.Decode("");
             AddressLabel.Size = new System.Drawing.Size(181, 16);
             AddressLabel.TabIndex = 15;
-            AddressLabel.Text = StringDecoder.ia("");
+            AddressLabel.Text = StringDecoder.Decode("");
             // 
             // label5
             // 
             label5.Location = new System.Drawing.Point(14, 60);
-            label5.Name = StringDecoder.ia("");
+            label5.Name = StringDecoder.Decode("");
             label5.Size = new System.Drawing.Size(169, 19);
             label5.TabIndex = 14;
-            label5.Text = StringDecoder.ia("");
+            label5.Text = StringDecoder.Decode("");
             label5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             label5.UseMnemonic = false;
             // 
             // label4
             // 
             label4.Location = new System.Drawing.Point(189, 47);
-            label4.Name = StringDecoder.ia("");
+            label4.Name = StringDecoder.Decode("");
             label4.Size = new System.Drawing.Size(181, 16);
             label4.TabIndex = 13;
-            label4.Text = StringDecoder.ia("");
+            label4.Text = StringDecoder.Decode("");
             // 
             // label3
             // 
             label3.Location = new System.Drawing.Point(189, 31);
-            label3.Name = StringDecoder.ia("");
+            label3.Name = StringDecoder.Decode("");
             label3.Size = new System.Drawing.Size(181, 16);
             label3.TabIndex = 12;
-            label3.Text = StringDecoder.ia("");
+            label3.Text = StringDecoder.Decode("");
             // 
             // label7
             // 
             label7.Location = new System.Drawing.Point(14, 28);
-            label7.Name = StringDecoder.ia("");
+            label7.Name = StringDecoder.Decode("");
             label7.Size = new System.Drawing.Size(169, 19);
             label7.TabIndex = 10;
-            label7.Text = StringDecoder.ia("");
+            label7.Text = StringDecoder.Decode("");
             label7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             label7.UseMnemonic = false;
             // 
             // label6
             // 
             label6.Location = new System.Drawing.Point(220, 89);
-            label6.Name = StringDecoder.ia("");
+            label6.Name = StringDecoder.Decode("");
             label6.Size = new System.Drawing.Size(380, 19);
             label6.TabIndex = 9;
-            label6.Text = StringDecoder.ia("");
+            label6.Text = StringDecoder.Decode("");
             label6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // LicensedtoConentity
             // 
             LicensedtoConentity.Location = new System.Drawing.Point(220, 70);
-            LicensedtoConentity.Name = StringDecoder.ia("");
+            LicensedtoConentity.Name = StringDecoder.Decode("");
             LicensedtoConentity.Size = new System.Drawing.Size(380, 19);
             LicensedtoConentity.TabIndex = 10;
-            LicensedtoConentity.Text = StringDecoder.ia("");
+            LicensedtoConentity.Text = StringDecoder.Decode("");
             LicensedtoConentity.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // timer1
@@ -307,10 +307,10 @@ namespace App
             // ProductInfolabel
             // 
             ProductInfolabel.Location = new System.Drawing.Point(411, 52);
-            ProductInfolabel.Name = StringDecoder.ia("");
+            ProductInfolabel.Name = StringDecoder.Decode("");
             ProductInfolabel.Size = new System.Drawing.Size(189, 18);
             ProductInfolabel.TabIndex = 11;
-            ProductInfolabel.Text = StringDecoder.ia("");
+            ProductInfolabel.Text = StringDecoder.Decode("");
             // 
             // CreditsForm
             // 
@@ -328,8 +328,8 @@ namespace App
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = StringDecoder.ia("");
-            this.Text = StringDecoder.ia("");
+            this.Name = StringDecoder.Decode("");
+            this.Text = StringDecoder.Decode("");
             this.Load += new System.EventHandler(CreditsForm_Load);
             ((System.ComponentModel.ISupportInitialize)(Logo)).EndInit();
             MoviePanel.ResumeLayout(false);
