@@ -103,7 +103,7 @@ namespace App
 		private System.Windows.Forms.TextBox templateTextBox;
 
 		public string AppTitle = "Jarg";
-		public string AppDirectory = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\";
+		public string AppDirectory = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + Path.DirectorySeparatorChar;
 		public string FieldSeparator = "#";
 		public bool ShowWelcome = true;
 		public string SavedText = "";
@@ -995,6 +995,7 @@ namespace App
 				s.Close();
 				SavedText = templateTextBox.Text;
 				fileNameLabel.Text = CurrentStrings["_NewFileName"];
+				IsModified = false;
 				ShowStatus(CurrentStrings["_FileWritten"].Replace("%FILENAME%", "#" + CurrentFilePath + "#"), false);
 			}
 		}
@@ -1161,7 +1162,7 @@ namespace App
 
 		private void OnCodeTableClick(object sender, System.EventArgs e)
 		{
-			StreamWriter s = new StreamWriter(AppDirectory + "Son_Sablon_Dosyası.jd");
+			StreamWriter s = new StreamWriter(AppDirectory + "info.xml");
 			s.Write(templateTextBox.Text);
 			s.Close();
 			MainForm codeTable = new MainForm();
