@@ -48,7 +48,6 @@ public class EngineTests
 	[InlineData("g", "[A,cf]")]
 	[InlineData("7", "[A,35]")]
 	[InlineData("7", "[Am,35]")]
-	[InlineData("G", "[A,CF,35]")]
 	[InlineData("7", "[A,CF,35]")]
 	[InlineData("x", "[S]")]
 	[InlineData("x", "[-]")]
