@@ -65,6 +65,16 @@ public class EngineTests
 		Ui.OnDialog(dialog => reported = dialog.Text);
 		Assert.False(core.CheckFromTemplate("5", "[N,ab]"));
 		Assert.NotNull(reported);
+
+		// A token too short for its range, and an encoded file that is not there, are reported the same way.
+		foreach (System.Func<bool> check in new System.Func<bool>[] {
+			() => core.CheckFromTemplate("5", "[N,1]"), () => core.CheckFromBinary("5", Ui.Temp("missing.jd")) })
+		{
+			reported = null;
+			Ui.OnDialog(dialog => reported = dialog.Text);
+			Assert.False(check());
+			Assert.NotNull(reported);
+		}
 	}
 
 	[Fact]

@@ -100,7 +100,7 @@ namespace Jarg
 				{
 					i++;
 					string tempstr ="";
-					while(user_code[i]!=']')
+					while(i<user_code.Length && user_code[i]!=']')
 					{
 						tempstr += user_code[i].ToString();
 						i++;
@@ -457,7 +457,7 @@ namespace Jarg
 				}
 				return true;
 			}
-			catch (FormatException)
+			catch (Exception)
 			{
 				MessageBox.Show("Wrong Template Code",StringDecoder.Decode("Cŗɖ͌ѐԠ"),MessageBoxButtons.OK,MessageBoxIcon.Hand);
 				return false;
@@ -490,9 +490,9 @@ namespace Jarg
 		{
 			byte[] tmp =null;
 			string tempstr="";
-			BinaryReader reader = new BinaryReader(File.Open(my_binary, FileMode.Open));
-			string str = reader.ReadString();
-			reader.Close();
+			string str;
+			using (BinaryReader reader = new BinaryReader(File.Open(my_binary, FileMode.Open)))
+				str = reader.ReadString();
 			tempstr = str;
 			for( int i=0; i<len;i++)
 			{
