@@ -51,7 +51,7 @@ namespace LanguageClass
 
             MyExtension = ".lng";
             MyConfigFilePath = MyFolder + @"CURRENT.CFG";
-            MyDefaultLanguage = "gb";
+            MyDefaultLanguage = "en";
             MyFlagsFolder = MyFolder + @"flags\";
 
             if (LanguageMenuItem != null)
@@ -67,9 +67,7 @@ namespace LanguageClass
             if (!File.Exists(MyConfigFilePath))
             {
                 MessageBox.Show("Could not find the saved language. The application will be reset to English.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // The value written here differs from MyDefaultLanguage, so a first run loads
-                // "en.lng", not "gb.lng".
-                LocalizedLanguage = "en";
+                LocalizedLanguage = MyDefaultLanguage;
                 // Creating the config file needs the languages folder to exist, or the constructor
                 // throws.
                 StreamWriter sw = new StreamWriter(MyConfigFilePath);
@@ -229,9 +227,8 @@ namespace LanguageClass
             
             if (!File.Exists(MyFolder + fileName))
             {
-                // A missing language file yields null, which makes every later ContainsKey call
-                // throw; TranslateApplication then returns false and AddStrings throws.
-                return null;
+                // A missing language file yields no strings, so the form keeps its own texts.
+                return new Dictionary<string, string>();
             }
 
             Dictionary<string, string> dic = new Dictionary<string,string>();
@@ -261,11 +258,10 @@ namespace LanguageClass
                     equalsPos = strings.IndexOf(equality);                              //Dictionary items ARE name=value pairs
                     if (equalsPos != -1)
                     {
-                        // Dictionary.Add throws on a repeated key, so a .lng file naming the same
-                        // key twice makes LoadStrings fail. Only the first "=" splits, so "a=b=c"
+                        // A key named twice keeps its last value. Only the first "=" splits, so "a=b=c"
                         // gives key "a" and value "b=c"; the key keeps any spaces that sit before
                         // the "=".
-                        dic.Add(strings.Substring(0, equalsPos), strings.Substring(equalsPos + 1));
+                        dic[strings.Substring(0, equalsPos)] = strings.Substring(equalsPos + 1);
                     }
                 }
             }
@@ -294,8 +290,8 @@ namespace LanguageClass
         /// <returns>True if the translation was succesful, otherwise a false value</returns>
         public bool TranslateApplication()
         {
-            // Any exception, such as LanguageStrings being null, is swallowed and reported only as
-            // false, and controls already translated keep their new text.
+            // Any exception is swallowed and reported only as false, and controls already
+            // translated keep their new text.
             try
             {
                 AssignControls(DestinationForm.Controls);
@@ -331,14 +327,13 @@ namespace LanguageClass
                     controlToAssign.Text = LanguageStrings[controlToAssign.Name];
                 }
 
-                // Only GroupBox and Panel children are visited, which includes Panel subclasses
-                // such as FlowLayoutPanel; controls inside other containers such as TabControl or
-                // SplitContainer are left untranslated.
+                // GroupBox, Panel (with its subclasses such as TabPage and FlowLayoutPanel),
+                // TabControl, SplitContainer and UserControl children are visited.
                 if (controlToAssign is GroupBox) //Controls inside a GroupBox are not children of the form
                 {
                     AssignControls(controlToAssign.Controls); //Assign controls in the GroupBox separately (recursive method call)
                 }
-                if (controlToAssign is Panel) //Controls inside a panel are not children of the form
+                if (controlToAssign is Panel || controlToAssign is TabControl || controlToAssign is SplitContainer || controlToAssign is UserControl) //Controls inside a panel are not children of the form
                 {
                     AssignControls(controlToAssign.Controls); //Assign controls in the Panel separately (recursive method call)
                 }
@@ -348,7 +343,7 @@ namespace LanguageClass
         private void AssignMenus(MenuStrip Menu)
         {
             //Traversing all the items from the form's menu
-            foreach(ToolStripMenuItem MenuItem in Menu.Items)
+            foreach(ToolStripMenuItem MenuItem in Menu.Items.OfType<ToolStripMenuItem>())
             {
                 if (LanguageStrings.ContainsKey(MenuItem.Name))
                 {
