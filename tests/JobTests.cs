@@ -52,6 +52,9 @@ public class JobTests
 			Ui.Click(form, "clearTemplateButton");
 			Ui.Click(form, "letterCodeButton");
 			Assert.Contains("," + fromLetter.Text + toLetter.Text, template.Text);
+			toLetter.Text = "{";
+			Ui.Click(form, "letterCodeButton");
+			Assert.Contains("," + fromLetter.Text + "{", template.Text);
 
 			foreach (Tuple<string, char> pair in new[] {
 				Tuple.Create("letterCodeButton", 'l'), Tuple.Create("allCodesButton", 'a'), Tuple.Create("spaceButton", ' '),

@@ -36,6 +36,12 @@ public class LanguageTests : System.IDisposable
 			Choose(Ui.Get<ToolStripMenuItem>(form, "languageMenu"), "zz");
 			Assert.Equal("Zdefaults", Ui.Get<Button>(form, "defaultsButton").Text);
 			Assert.Equal("zz", File.ReadAllText(config));
+
+			// zz.lng lacks the check dialog's keys: the dialog still opens.
+			string title = null;
+			Ui.OnDialog(dialog => title = dialog.Text);
+			Ui.Click(form, "codeTableMenuItem");
+			Assert.NotNull(title);
 			form.IsModified = false;
 		}
 	}
@@ -59,5 +65,11 @@ public class LanguageTests : System.IDisposable
 
 		Assert.Equal("Zed", localize.getSingleValue(file, "LanguageName"));
 		Assert.Null(localize.getSingleValue(file, "missing"));
+
+		// A saved language with no file leaves the strings empty, and a caller can still add its own.
+		File.WriteAllText(config, "missing");
+		localize = new LocalizeMe(new Form());
+		localize.AddStrings("f", "g");
+		Assert.Equal("g", localize.LanguageStrings["f"]);
 	}
 }

@@ -29,7 +29,8 @@ static class Ui
 
 	public static MainForm2 Main()
 	{
-		MainForm2 form = new MainForm2();
+		// The welcome message is modal; a test that wants it leaves this true.
+		MainForm2 form = new MainForm2 { ShowWelcome = false };
 		form.Show();
 		Application.DoEvents();
 		return form;

@@ -158,7 +158,8 @@ public class MainForm : Form
       if (localize.LanguageStrings.ContainsKey("DialogVersionFileSource"))
         openFileDialog.Title = localize.LanguageStrings["DialogVersionFileSource"];
 
-      openFileDialog.Filter = localize.LanguageStrings["DialogVersionFileSourceFilter1"] + "|.EXE;*ProvideTypes.dll;*ProvideLanguages.dll;*ProvideCore.dll|" + localize.LanguageStrings["DialogVersionFileSourceFilter2"] + "|*.*";
+      if (localize.LanguageStrings.ContainsKey("DialogVersionFileSourceFilter1") && localize.LanguageStrings.ContainsKey("DialogVersionFileSourceFilter2"))
+        openFileDialog.Filter = localize.LanguageStrings["DialogVersionFileSourceFilter1"] + "|*.EXE;*ProvideTypes.dll;*ProvideLanguages.dll;*ProvideCore.dll|" + localize.LanguageStrings["DialogVersionFileSourceFilter2"] + "|*.*";
     }
   }
 	

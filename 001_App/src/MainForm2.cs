@@ -277,7 +277,8 @@ namespace App
 				outputSaveDialog.Filter = LanguageManager.LanguageStrings["_GenerateCPCB"] + "|*.jarg|" + LanguageManager.LanguageStrings["_AllFiles"] + "|*.*";
 				templateSaveDialog.Filter = LanguageManager.LanguageStrings["_SaveStr"] + " " + LanguageManager.LanguageStrings["_FileLanguageShortcuts"] + "|*.jd|" + LanguageManager.LanguageStrings["_AllFiles"] + "|*.*";
 
-				if (!ShowWelcome){
+				if (ShowWelcome){
+					ShowWelcome = false;
 					MessageBox.Show( CurrentStrings["_HLPFrmTxt"], AppTitle, MessageBoxButtons.OK , MessageBoxIcon.Asterisk );
 				}
 			}
@@ -311,6 +312,7 @@ namespace App
 			if (statusTimer.Enabled) { statusTimer.Enabled = false; }
 			statusLabel.Text = text;
 			statusLabel.ForeColor = color;
+			if (statusLabel.Image != null) { statusLabel.Image.Dispose(); }
 			if (important)
 			{
 				statusLabel.Image = new Bitmap(AppDirectory + "ikon/xp/onemli.gif");
@@ -333,6 +335,7 @@ namespace App
 
 		public void SelectBracketBlock()
 		{//Select from [ to ]
+			int start = templateTextBox.SelectionStart, length = templateTextBox.SelectionLength;
 			try
 			{
 				int i = templateTextBox.SelectionStart + templateTextBox.SelectionLength;
@@ -348,6 +351,7 @@ namespace App
 			}
 			catch
 			{
+				templateTextBox.Select(start, length);
 			}
 		}
 
@@ -377,7 +381,7 @@ namespace App
 			{
 				int q = System.Array.IndexOf(UpperLetters, fromLetterTextBox.Text.ToUpper());
 				int w = System.Array.IndexOf(UpperLetters, toLetterTextBox.Text.ToUpper());
-				if (q > w)
+				if (q > w && w != -1)
 				{
 					fromLetterTextBox.Text = UpperLetters[w];
 					toLetterTextBox.Text = UpperLetters[q];
@@ -537,15 +541,16 @@ namespace App
 					StreamReader s = new StreamReader(fileName);
 					templateTextBox.Text = s.ReadLine();
 					s.Close();
-					ShowStatus(CurrentStrings["_FileOpened"].Replace("%FILENAME%", "#" + fileName + "#"), false);
 					SavedText = templateTextBox.Text;
 					fileNameLabel.Text = CurrentStrings["_NewFileName"];
 					IsModified = false;
 					CurrentFilePath = openDialog.FileName;
 					this.Text = System.IO.Path.GetFileName(CurrentFilePath) + "#Jarg: " + BaseTitle;
+					ShowStatus(CurrentStrings["_FileOpened"].Replace("%FILENAME%", "#" + fileName + "#"), false);
 				}
-				catch
+				catch (Exception ex)
 				{
+					ShowStatus(ex.Message);
 				}
 			}
 		}
@@ -1133,7 +1138,7 @@ namespace App
 					}
 					else if (LanguageManager.LanguageStrings.ContainsKey("_FileWritten"))
 					{
-						ShowStatus(LanguageManager.LanguageStrings["_FileWritten"].Replace("%FILENAME%", "#" + templateSaveDialog.FileName + "#"), true);
+						ShowStatus(LanguageManager.LanguageStrings["_FileWritten"].Replace("%FILENAME%", "#" + templateSaveDialog.FileName + "#"), false);
 					}					
 				}
 			}
