@@ -29,7 +29,7 @@ static class Ui
 
 	public static MainForm2 Main()
 	{
-		// The welcome message is modal; a test that wants it leaves this true.
+		// The welcome message is modal, so the tests turn it off.
 		MainForm2 form = new MainForm2 { ShowWelcome = false };
 		form.Show();
 		Application.DoEvents();
