@@ -12,7 +12,7 @@ namespace Jarg
 		private string[] minus_char = {StringDecoder.Decode("@"),StringDecoder.Decode("C"),StringDecoder.Decode("B"),StringDecoder.Decode("E"),StringDecoder.Decode("D"),StringDecoder.Decode("G"),StringDecoder.Decode("F"),StringDecoder.Decode("I"),StringDecoder.Decode("H"),StringDecoder.Decode("K"),StringDecoder.Decode("J"),StringDecoder.Decode("M"),StringDecoder.Decode("L"),StringDecoder.Decode("O"),StringDecoder.Decode("N"),StringDecoder.Decode("Q"),StringDecoder.Decode("P"),StringDecoder.Decode("S"),StringDecoder.Decode("R"),StringDecoder.Decode("U"),StringDecoder.Decode("T"),StringDecoder.Decode("W"),StringDecoder.Decode("V"),StringDecoder.Decode("Y"),StringDecoder.Decode("X"),StringDecoder.Decode("[")};
 		private string[] plus_char = {StringDecoder.Decode("`"),StringDecoder.Decode("c"),StringDecoder.Decode("b"),StringDecoder.Decode("e"),StringDecoder.Decode("d"),StringDecoder.Decode("g"),StringDecoder.Decode("f"),StringDecoder.Decode("i"),StringDecoder.Decode("h"),StringDecoder.Decode("k"),StringDecoder.Decode("j"),StringDecoder.Decode("m"),StringDecoder.Decode("l"),StringDecoder.Decode("o"),StringDecoder.Decode("n"),StringDecoder.Decode("q"),StringDecoder.Decode("p"),StringDecoder.Decode("s"),StringDecoder.Decode("r"),StringDecoder.Decode("u"),StringDecoder.Decode("t"),StringDecoder.Decode("w"),StringDecoder.Decode("v"),StringDecoder.Decode("y"),StringDecoder.Decode("x"),StringDecoder.Decode("{")};
 		private int[] num_char = {0,1,2,3,4,5,6,7,8,9};
-		private int len=10;
+		private int encode_rounds=10;
 
 		private int array_num;
 		private int str1_num;
@@ -24,7 +24,7 @@ namespace Jarg
 		private int num1;
 		private int num2;
 		private int mix_choice;
-		private int ran;
+		private int letter_case;
 
 		private string str1;
 		private string str2;
@@ -39,13 +39,12 @@ namespace Jarg
 
 		private string GetLettersFromTemplate(string str)
 		{
-			int len_str = str.Length;
-			if (len_str == 1)
-				ran = myRandom.Next(0,2);
+			if (str.Length == 1)
+				letter_case = myRandom.Next(0,2);
 			else if (str[1] == 'm')
-				ran = 0;
+				letter_case = 0;
 			else if (str[1] == 'M')
-				ran = 1;
+				letter_case = 1;
 			else
 			{
 				str1 = str.Substring(2,1);
@@ -60,11 +59,11 @@ namespace Jarg
 					str2_num = Array.IndexOf(minus_char, str2);
 
 				if(Char.IsUpper(str1[0])&&Char.IsUpper(str2[0]))
-					ran = 1;
+					letter_case = 1;
 				else if(Char.IsLower(str1[0])&&Char.IsLower(str2[0]))
-					ran = 0;
+					letter_case = 0;
 				else
-					ran = myRandom.Next(0,2);
+					letter_case = myRandom.Next(0,2);
 			}
 
 			if(str1_num == -1)
@@ -73,15 +72,14 @@ namespace Jarg
 				str2_num = 25;
 
 			char_num = myRandom.Next(str1_num, str2_num+1);
-			if(ran != 0)
+			if(letter_case != 0)
 				return minus_char[char_num];
 			return plus_char[char_num];
 		}
 
 		private string GetNumberFromTemplate(string str)
 		{
-			int len_str = str.Length;
-			if (len_str == 1)
+			if (str.Length == 1)
 				return myRandom.Next(0,10).ToString();
 
 			num1 = int.Parse(str.Substring(2,1));
@@ -90,19 +88,19 @@ namespace Jarg
 		}
 
 		//public function//
-		public string GetCodeFromTemplate(string user_code)
+		public string GetCodeFromTemplate(string template)
 		{
 			string returncode = "";
 			System.Collections.ArrayList charset = new System.Collections.ArrayList();
-			for(int i=0;i<user_code.Length;i++)
+			for(int i=0;i<template.Length;i++)
 			{
-				if(user_code[i]=='[')
+				if(template[i]=='[')
 				{
 					i++;
 					string tempstr ="";
-					while(i<user_code.Length && user_code[i]!=']')
+					while(i<template.Length && template[i]!=']')
 					{
-						tempstr += user_code[i].ToString();
+						tempstr += template[i].ToString();
 						i++;
 					}
 					charset.Add(tempstr);
@@ -113,7 +111,7 @@ namespace Jarg
 				try
 				{
 					this.str2 = this.str1 = "";
-					this.num1 = this.num2 = this.str1_num = this.str2_num = this.char_num = this.ran = -1;
+					this.num1 = this.num2 = this.str1_num = this.str2_num = this.char_num = this.letter_case = -1;
 					switch(subs[0])
 					{
 						case ' ':
@@ -205,14 +203,14 @@ namespace Jarg
 
 		public bool CheckFromTemplate (string user_code, string my_code)
 		{
-			return check0(user_code, my_code, false);
+			return CheckCode(user_code, my_code, false);
 		}
 		public bool CheckFromBinary (string user_code, string my_binary_file_path)
 		{
-			return check0(user_code, my_binary_file_path, true);
+			return CheckCode(user_code, my_binary_file_path, true);
 		}
 
-		private bool check0(string user_code, string my_code, bool bin)
+		private bool CheckCode(string user_code, string my_code, bool bin)
 		{
 			try
 			{
@@ -301,19 +299,19 @@ namespace Jarg
 							if(Char.IsUpper(str1[0])==Char.IsUpper(str2[0]))
 							{
 								if(Char.IsUpper(str1[0]))
-									ran = 1;
+									letter_case = 1;
 								else
-									ran = 0;
+									letter_case = 0;
 							}
 							else
-								ran =2;
+								letter_case =2;
 							
 							if(Char.IsUpper(user_code[icount]))
-								if(ran==0)
+								if(letter_case==0)
 									return false;
 							
 							if(Char.IsLower(user_code[icount]))
-								if(ran==1)
+								if(letter_case==1)
 									return false;
 
 							if((array_num < str1_num)||(array_num > str2_num))
@@ -382,20 +380,20 @@ namespace Jarg
 								str2 = subs[3].ToString();
 								if(Char.IsLower(subs[2])&&Char.IsLower(subs[3]))
 								{
-									ran = 0;
+									letter_case = 0;
 								}
 								else if(Char.IsUpper(subs[2])&&Char.IsUpper(subs[3]))
 								{
-									ran = 1;
+									letter_case = 1;
 								}
 								else
 								{
-									ran = 2;
+									letter_case = 2;
 								}
 
-								if((ran == 0)&&(Char.IsUpper(user_code[icount])))
+								if((letter_case == 0)&&(Char.IsUpper(user_code[icount])))
 									return false;
-								if((ran == 1)&&(Char.IsLower(user_code[icount])))
+								if((letter_case == 1)&&(Char.IsLower(user_code[icount])))
 									return false;
 
 							
@@ -469,15 +467,12 @@ namespace Jarg
 		{
 			try
 			{
-				string str = code;
-				byte[] tmp = null;
-				for (int i =0; i<len; i++)
+				for (int i =0; i<encode_rounds; i++)
 				{
-					tmp = Encoding.ASCII.GetBytes(str);
-					str = Convert.ToBase64String(tmp);
+					code = Convert.ToBase64String(Encoding.ASCII.GetBytes(code));
 				}
 				BinaryWriter writer = new BinaryWriter(File.Open(my_binary, FileMode.Create));
-				writer.Write(str);
+				writer.Write(code);
 				writer.Close();
 				return true;
 			}
@@ -488,18 +483,14 @@ namespace Jarg
 		}
 		private string DecodeBinary(string my_binary)
 		{
-			byte[] tmp =null;
-			string tempstr="";
 			string str;
 			using (BinaryReader reader = new BinaryReader(File.Open(my_binary, FileMode.Open)))
 				str = reader.ReadString();
-			tempstr = str;
-			for( int i=0; i<len;i++)
+			for( int i=0; i<encode_rounds;i++)
 			{
-				tmp = Convert.FromBase64String(tempstr);
-				tempstr = Encoding.ASCII.GetString(tmp);
+				str = Encoding.ASCII.GetString(Convert.FromBase64String(str));
 			}
-			return tempstr;
+			return str;
 		}
 	}
 }
