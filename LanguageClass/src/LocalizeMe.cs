@@ -149,7 +149,7 @@ namespace LanguageClass
             Array.Sort(Files);
 
             ToolStripMenuItem m;
-            string appName;
+            string languageName;
 
             // Clearing first lets this method be called again without adding duplicate entries.
             LanguageMenuItem.DropDown.Items.Clear(); //First, we clear the list of available languages, to avoid populating the menu twice
@@ -160,11 +160,11 @@ namespace LanguageClass
                     m = new ToolStripMenuItem();
                     // Reading LanguageName opens every language file once per menu build; a null
                     // or empty result falls back to the file's short name.
-                    appName = getSingleValue(MyFolder + TempString + MyExtension, "LanguageName");
+                    languageName = getSingleValue(MyFolder + TempString + MyExtension, "LanguageName");
 
-                    if (appName != null && appName != "")
+                    if (languageName != null && languageName != "")
                     {
-                        m.Text = appName;
+                        m.Text = languageName;
                     }
                     else
                     {
@@ -232,7 +232,7 @@ namespace LanguageClass
             }
 
             Dictionary<string, string> dic = new Dictionary<string,string>();
-            string strings = "";
+            string line = "";
             string comment = "#";
             string equality = "=";
             int hashPos = -1;
@@ -240,28 +240,28 @@ namespace LanguageClass
 
             StreamReader sr = new StreamReader(MyFolder + fileName, Encoding.Unicode);
             
-            while (strings != null)
+            while (line != null)
             {
-                strings = sr.ReadLine();
+                line = sr.ReadLine();
                 // Blank lines are skipped; the loop ends only when ReadLine returns null at end of
                 // file.
-                if (strings != "" && strings != null)
+                if (line != "" && line != null)
                 {
-                    strings = strings.Trim();
-                    hashPos = strings.IndexOf(comment);
+                    line = line.Trim();
+                    hashPos = line.IndexOf(comment);
                     if (hashPos != -1)
                     {
                         // Anything from the first "#" on is dropped, so a value cannot contain
                         // "#", and a line that becomes empty or has no "=" adds nothing.
-                        strings = strings.Substring(0, hashPos);
+                        line = line.Substring(0, hashPos);
                     }
-                    equalsPos = strings.IndexOf(equality);                              //Dictionary items ARE name=value pairs
+                    equalsPos = line.IndexOf(equality);                              //Dictionary items ARE name=value pairs
                     if (equalsPos != -1)
                     {
                         // A key named twice keeps its last value. Only the first "=" splits, so "a=b=c"
                         // gives key "a" and value "b=c"; the key keeps any spaces that sit before
                         // the "=".
-                        dic[strings.Substring(0, equalsPos)] = strings.Substring(equalsPos + 1);
+                        dic[line.Substring(0, equalsPos)] = line.Substring(equalsPos + 1);
                     }
                 }
             }
@@ -382,7 +382,7 @@ namespace LanguageClass
                     return null;
                 }
                 string Line = "";
-                int ep;
+                int equalsPos;
                 while (Line != null)
                 {
                     Line = sr.ReadLine();
@@ -390,14 +390,14 @@ namespace LanguageClass
                     // catch then returns null, so a missing key yields null rather than the ""
                     // below.
                     Line = Line.Trim();
-                    ep = Line.IndexOf("=");
-                    // ep > 0 skips lines that start with "=", and the key must match exactly, case
-                    // included, after trimming the whole line; for "LanguageName=English (US)" ep
+                    equalsPos = Line.IndexOf("=");
+                    // equalsPos > 0 skips lines that start with "=", and the key must match exactly, case
+                    // included, after trimming the whole line; for "LanguageName=English (US)" equalsPos
                     // is 12 and the value is "English (US)".
-                    if (ep > 0 && Line.Substring(0,ep) == keyname)
+                    if (equalsPos > 0 && Line.Substring(0,equalsPos) == keyname)
                     {
                         sr.Close();
-                        return Line.Substring(ep + 1);
+                        return Line.Substring(equalsPos + 1);
                     }	
                 } 
                 sr.Close();
