@@ -9,7 +9,7 @@ namespace App
     public class CreditsForm : Form
     {
         private string apppath = Path.GetDirectoryName(Application.ExecutablePath) + StringDecoder.Decode("");
-        private LocalizeMe l;
+        private LocalizeMe localize;
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -44,40 +44,40 @@ namespace App
         }
         public void PopulateFileList()
         {
-            int tp = label1.Top + 4;
-            const int lc = 20;
-            string[] fu = l.GetFilesList();
-            foreach (string fl in fu)
+            int top = label1.Top + 4;
+            const int lineHeight = 20;
+            string[] files = localize.GetFilesList();
+            foreach (string language in files)
             {
-                PictureBox pl = new PictureBox();
-                pl.Width = 16;
-                pl.Height = 13;
-                pl.SizeMode = PictureBoxSizeMode.CenterImage;
-                if (File.Exists(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode("")))
+                PictureBox picture = new PictureBox();
+                picture.Width = 16;
+                picture.Height = 13;
+                picture.SizeMode = PictureBoxSizeMode.CenterImage;
+                if (File.Exists(apppath + StringDecoder.Decode("") + language + StringDecoder.Decode("")))
                 {
-                    pl.Image = new Bitmap(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode(""));
+                    picture.Image = new Bitmap(apppath + StringDecoder.Decode("") + language + StringDecoder.Decode(""));
                 }
-                pl.Left = 194;
-                pl.Top = tp;
-                Label ll = new Label();
-                ll.Width = 154;
-                ll.Height = 13;
-                ll.Left = 216;
-                ll.Top = tp; // the top position
-                ll.Text = l.getSingleValue(apppath + StringDecoder.Decode("") + fl + StringDecoder.Decode(""), StringDecoder.Decode(""));
-                MoviePanel2.Controls.Add(pl);
-                MoviePanel2.Controls.Add(ll);
-                tp += lc;
-                MoviePanel2.Height += lc;
+                picture.Left = 194;
+                picture.Top = top;
+                Label label = new Label();
+                label.Width = 154;
+                label.Height = 13;
+                label.Left = 216;
+                label.Top = top; // the top position
+                label.Text = localize.getSingleValue(apppath + StringDecoder.Decode("") + language + StringDecoder.Decode(""), StringDecoder.Decode(""));
+                MoviePanel2.Controls.Add(picture);
+                MoviePanel2.Controls.Add(label);
+                top += lineHeight;
+                MoviePanel2.Height += lineHeight;
             }
         }
 
         private void CreditsForm_Load(object sender, EventArgs e)
         {
             timer1.Enabled = true;
-            l = new LocalizeMe(this);
-            if(l.LanguageStrings.ContainsKey(StringDecoder.Decode("")))
-                Text = l.LanguageStrings[StringDecoder.Decode("")]+StringDecoder.Decode("");
+            localize = new LocalizeMe(this);
+            if(localize.LanguageStrings.ContainsKey(StringDecoder.Decode("")))
+                Text = localize.LanguageStrings[StringDecoder.Decode("")]+StringDecoder.Decode("");
             
             PopulateFileList();
             MoviePanel2.Top = MoviePanel.Height; 

@@ -128,12 +128,12 @@ public class MainForm : Form
 
   private void OnFormLoad(object sender, EventArgs e)
   {
-    string t = "";
+    string template = "";
     if (File.Exists(DataPath + "info.xml"))
     {
       StreamReader reader = new StreamReader(DataPath + "info.xml");
-      t = reader.ReadLine();
-      textBoxTemplates.Text = t;
+      template = reader.ReadLine();
+      textBoxTemplates.Text = template;
       reader.Close();
     }
 
@@ -147,7 +147,7 @@ public class MainForm : Form
     else
       textBoxVersion.Text = "info.dll";
 
-    if (t == "" || t == null)
+    if (template == "" || template == null)
     {
       if (localize.LanguageStrings.ContainsKey("ReadTemplate"))
         textBoxTemplates.Text = localize.LanguageStrings["ReadTemplate"];
