@@ -30,7 +30,7 @@ public class EditorTests
 			Ui.Call(form, "OnTemplateKeyDown", template, new KeyEventArgs(Keys.Delete));
 			Assert.Equal("[L]", template.SelectedText);
 			template.Select(6, 0);
-			Ui.Call(form, "OnTemplateKeyPress", template, new KeyPressEventArgs((char)8));
+			Ui.Call(form, "OnTemplateKeyPress", template, new KeyPressEventArgs((char)Keys.Back));
 			Assert.Equal("[L]", template.SelectedText);
 			template.Select(4, 0);
 			Ui.Call(form, "OnTemplateMouseUp", template, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));

@@ -157,7 +157,7 @@ namespace App
 			}
 			ArrayList codes = new ArrayList();
 			codes.Add(jargCore.GetCodeFromTemplate(templateTextBox.Text));
-			for (int i = 1; (decimal)i < countUpDown.Value; i++)
+			for (int i = 1; i < countUpDown.Value; i++)
 			{
 				codes.Add(jargCore.GetCodeFromTemplate(templateTextBox.Text));
 			}
@@ -222,7 +222,7 @@ namespace App
 				else
 				{
 					string r = codes[0].ToString();
-					for (int i = 1; (decimal)i < countUpDown.Value; i++)
+					for (int i = 1; i < countUpDown.Value; i++)
 					{
 						r = r + "\r\n" + codes[i];
 						progressBar.PerformStep();
@@ -676,7 +676,7 @@ namespace App
 		private void OnTemplateKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			char c = e.KeyChar;
-			if (c == (char)8)
+			if (c == (char)Keys.Back)
 			{
 				if (templateTextBox.Text != "")
 				{
@@ -886,7 +886,7 @@ namespace App
 		{
 			if (!Char.IsLetter(e.KeyChar))
 			{
-				if ((char)8 != e.KeyChar)
+				if ((char)Keys.Back != e.KeyChar)
 				{
 					ShowStatus(CurrentStrings["_Code1ERR"], System.Drawing.Color.Red, true);
 					e.Handled = true;
@@ -898,7 +898,7 @@ namespace App
 		{
 			if (!Char.IsLetter(e.KeyChar))
 			{
-				if ((char)8 != e.KeyChar)
+				if ((char)Keys.Back != e.KeyChar)
 				{
 					ShowStatus(CurrentStrings["_CODE23ERR"], System.Drawing.Color.Red, true);
 					e.Handled = true;
@@ -910,7 +910,7 @@ namespace App
 		{
 			if (!Char.IsNumber(e.KeyChar))
 			{
-				if ((char)8 != e.KeyChar)
+				if ((char)Keys.Back != e.KeyChar)
 				{
 					ShowStatus(CurrentStrings["_FromToISNum"], System.Drawing.Color.Red, true);
 					e.Handled = true;
@@ -922,7 +922,7 @@ namespace App
 		{
 			if (!Char.IsNumber(e.KeyChar))
 			{
-				if ((char)8 != e.KeyChar)
+				if ((char)Keys.Back != e.KeyChar)
 				{
 					ShowStatus(CurrentStrings["_HteNum"], System.Drawing.Color.Red, true);
 					e.Handled = true;
@@ -1032,7 +1032,7 @@ namespace App
 		{
 			if (!Char.IsNumber(e.KeyChar))
 			{
-				if ((char)8 != e.KeyChar)
+				if ((char)Keys.Back != e.KeyChar)
 				{
 					e.Handled = true;
 				}
