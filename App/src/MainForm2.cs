@@ -150,10 +150,10 @@ namespace App
 			progressBar.Minimum = 0;
 			progressBar.Maximum = int.Parse(countUpDown.Text);
 			generatingLabel.Visible = true;
-			System.Windows.Forms.DialogResult dr = System.Windows.Forms.DialogResult.Cancel;
+			System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.Cancel;
 			if (writeToFileCheckBox.Checked)
 			{
-				dr = outputSaveDialog.ShowDialog();
+				result = outputSaveDialog.ShowDialog();
 			}
 			ArrayList codes = new ArrayList();
 			codes.Add(jargCore.GetCodeFromTemplate(templateTextBox.Text));
@@ -165,44 +165,44 @@ namespace App
 
 			if (writeToFileCheckBox.Checked)
 			{
-				if ((dr == System.Windows.Forms.DialogResult.Yes) || (dr == System.Windows.Forms.DialogResult.OK))
+				if ((result == System.Windows.Forms.DialogResult.Yes) || (result == System.Windows.Forms.DialogResult.OK))
 				{
 					this.Refresh();
-					string i_ = "";
-					if (LanguageManager.LanguageStrings.ContainsKey("_InfoOnTop")) { i_ = LanguageManager.LanguageStrings["_InfoOnTop"].Replace("%CL%", BaseTitle); } else { i_ = "//" + BaseTitle; }
-					string d_ = "";
-					if (LanguageManager.LanguageStrings.ContainsKey("_DateStr")) { d_ = LanguageManager.LanguageStrings["_DateStr"]; } else { d_ = "Date : "; }
-					string z_ = "";
-					if (LanguageManager.LanguageStrings.ContainsKey("_NoOfCodesStr")) { z_ = LanguageManager.LanguageStrings["_NoOfCodesStr"]; } else { z_ = "Count : "; }
-					string t_ = "";
-					if (LanguageManager.LanguageStrings.ContainsKey("_TemplateStr")) { t_ = LanguageManager.LanguageStrings["_TemplateStr"]; } else { t_ = "Template : "; }
-					string longest = d_;
-					if (z_.Length > longest.Length) { longest = z_; }
-					if (t_.Length > longest.Length) { longest = t_; }
-					while (d_.Length < longest.Length) { d_ = "-" + d_; }
-					while (z_.Length < longest.Length) { z_ = "-" + z_; }
-					while (t_.Length < longest.Length) { t_ = "-" + t_; }
-					d_ = d_ + "-";
-					z_ = z_ + "-";
-					t_ = t_ + "-";
+					string infoHeader = "";
+					if (LanguageManager.LanguageStrings.ContainsKey("_InfoOnTop")) { infoHeader = LanguageManager.LanguageStrings["_InfoOnTop"].Replace("%CL%", BaseTitle); } else { infoHeader = "//" + BaseTitle; }
+					string dateHeader = "";
+					if (LanguageManager.LanguageStrings.ContainsKey("_DateStr")) { dateHeader = LanguageManager.LanguageStrings["_DateStr"]; } else { dateHeader = "Date : "; }
+					string countHeader = "";
+					if (LanguageManager.LanguageStrings.ContainsKey("_NoOfCodesStr")) { countHeader = LanguageManager.LanguageStrings["_NoOfCodesStr"]; } else { countHeader = "Count : "; }
+					string templateHeader = "";
+					if (LanguageManager.LanguageStrings.ContainsKey("_TemplateStr")) { templateHeader = LanguageManager.LanguageStrings["_TemplateStr"]; } else { templateHeader = "Template : "; }
+					string longest = dateHeader;
+					if (countHeader.Length > longest.Length) { longest = countHeader; }
+					if (templateHeader.Length > longest.Length) { longest = templateHeader; }
+					while (dateHeader.Length < longest.Length) { dateHeader = "-" + dateHeader; }
+					while (countHeader.Length < longest.Length) { countHeader = "-" + countHeader; }
+					while (templateHeader.Length < longest.Length) { templateHeader = "-" + templateHeader; }
+					dateHeader = dateHeader + "-";
+					countHeader = countHeader + "-";
+					templateHeader = templateHeader + "-";
 					if (System.IO.File.Exists(outputSaveDialog.FileName)){ System.IO.File.Delete(outputSaveDialog.FileName); }
-					StreamWriter s = new StreamWriter(outputSaveDialog.FileName);
+					StreamWriter writer = new StreamWriter(outputSaveDialog.FileName);
 					if (!omitHeaderCheckBox.Checked)
 					{
-						s.WriteLine("");
-						s.WriteLine("-" + i_);
-						s.WriteLine("");
-						s.WriteLine("");
-						s.WriteLine(d_ + System.DateTime.Now.ToString());
-						s.WriteLine(z_ + countUpDown.Value.ToString());
-						s.WriteLine(t_ + templateTextBox.Text);
-						s.WriteLine("");
-						s.WriteLine("");
+						writer.WriteLine("");
+						writer.WriteLine("-" + infoHeader);
+						writer.WriteLine("");
+						writer.WriteLine("");
+						writer.WriteLine(dateHeader + System.DateTime.Now.ToString());
+						writer.WriteLine(countHeader + countUpDown.Value.ToString());
+						writer.WriteLine(templateHeader + templateTextBox.Text);
+						writer.WriteLine("");
+						writer.WriteLine("");
 					}
 					foreach (string line in codes) {
-						if (line != "" && line != null) { s.WriteLine(line); progressBar.PerformStep(); }
+						if (line != "" && line != null) { writer.WriteLine(line); progressBar.PerformStep(); }
 					}
-					s.Close();
+					writer.Close();
 					progressBar.Value = 0;
 					ShowStatus(LanguageManager.LanguageStrings["_FileWritten"].Replace("%FILENAME%", "#" + outputSaveDialog.FileName + "#"), false);
 				}
@@ -214,21 +214,21 @@ namespace App
 				{
 					if (System.IO.File.Exists(outputSaveDialog.FileName))
 					{
-						System.IO.StreamReader s = new System.IO.StreamReader(outputSaveDialog.FileName);
-						outputTextBox.Text = s.ReadToEnd();
-						s.Close();
+						System.IO.StreamReader reader = new System.IO.StreamReader(outputSaveDialog.FileName);
+						outputTextBox.Text = reader.ReadToEnd();
+						reader.Close();
 					}
 				}
 				else
 				{
-					string r = codes[0].ToString();
+					string text = codes[0].ToString();
 					for (int i = 1; i < countUpDown.Value; i++)
 					{
-						r = r + "\r\n" + codes[i];
+						text = text + "\r\n" + codes[i];
 						progressBar.PerformStep();
 						this.Refresh();
 					}
-					outputTextBox.Text = r;
+					outputTextBox.Text = text;
 				}
 			}
 
@@ -347,7 +347,7 @@ namespace App
 				{
 					i++;
 				}
-				templateTextBox.SelectionLength = (i) - templateTextBox.SelectionStart;
+				templateTextBox.SelectionLength = i - templateTextBox.SelectionStart;
 			}
 			catch
 			{
@@ -379,12 +379,12 @@ namespace App
 			}
 			else
 			{
-				int q = System.Array.IndexOf(UpperLetters, fromLetterTextBox.Text.ToUpper());
-				int w = System.Array.IndexOf(UpperLetters, toLetterTextBox.Text.ToUpper());
-				if (q > w && w != -1)
+				int fromIndex = System.Array.IndexOf(UpperLetters, fromLetterTextBox.Text.ToUpper());
+				int toIndex = System.Array.IndexOf(UpperLetters, toLetterTextBox.Text.ToUpper());
+				if (fromIndex > toIndex && toIndex != -1)
 				{
-					fromLetterTextBox.Text = UpperLetters[w];
-					toLetterTextBox.Text = UpperLetters[q];
+					fromLetterTextBox.Text = UpperLetters[toIndex];
+					toLetterTextBox.Text = UpperLetters[fromIndex];
 				}
 				acc = acc + "," + fromLetterTextBox.Text + toLetterTextBox.Text;
 			}
@@ -452,12 +452,9 @@ namespace App
 		public void SelectNextBlock()
 		{//Parantezin sag tarafındaki en yakın kod hangisi
 
-			int lgth = templateTextBox.SelectionStart;
-			int lgt = templateTextBox.Text.Length;
-			if (lgth < lgt)
+			if (templateTextBox.SelectionStart < templateTextBox.Text.Length)
 			{
-				char str = templateTextBox.Text[templateTextBox.SelectionStart];
-				if (str == '[')
+				if (templateTextBox.Text[templateTextBox.SelectionStart] == '[')
 				{
 					templateTextBox.SelectionStart++;
 				}
@@ -469,12 +466,9 @@ namespace App
 
 		public void SelectPreviousBlock()
 		{//Parantezin sol tarafındaki en yakın kod hangisi
-			int lgth = templateTextBox.SelectionStart;
-			int lgt = 0;
-			if (lgth > lgt)
+			if (templateTextBox.SelectionStart > 0)
 			{
-				char str = templateTextBox.Text[templateTextBox.SelectionStart - 1];
-				if (str == ']')
+				if (templateTextBox.Text[templateTextBox.SelectionStart - 1] == ']')
 				{
 					templateTextBox.SelectionStart--;
 				}
@@ -496,9 +490,9 @@ namespace App
 				string fileName = saveDialog.FileName;
 				try
 				{
-					StreamWriter s = new StreamWriter(fileName);
-					s.Write(templateTextBox.Text);
-					s.Close();
+					StreamWriter writer = new StreamWriter(fileName);
+					writer.Write(templateTextBox.Text);
+					writer.Close();
 					ShowStatus(CurrentStrings["_FileWritten"].Replace("%FILENAME%", "#" + fileName + "#"), false);
 
 					SavedText = templateTextBox.Text;
@@ -532,15 +526,15 @@ namespace App
 					}
 				}
 			}
-			System.Windows.Forms.DialogResult b = openDialog.ShowDialog();
-			if ((b == System.Windows.Forms.DialogResult.Yes) || (b == System.Windows.Forms.DialogResult.OK))
+			System.Windows.Forms.DialogResult choice = openDialog.ShowDialog();
+			if ((choice == System.Windows.Forms.DialogResult.Yes) || (choice == System.Windows.Forms.DialogResult.OK))
 			{
 				string fileName = openDialog.FileName;
 				try
 				{
-					StreamReader s = new StreamReader(fileName);
-					templateTextBox.Text = s.ReadLine();
-					s.Close();
+					StreamReader reader = new StreamReader(fileName);
+					templateTextBox.Text = reader.ReadLine();
+					reader.Close();
 					SavedText = templateTextBox.Text;
 					fileNameLabel.Text = CurrentStrings["_NewFileName"];
 					IsModified = false;
@@ -638,12 +632,9 @@ namespace App
 				}
 				else
 				{
-					int lgt = templateTextBox.Text.Length;
-					int st = templateTextBox.SelectionStart;
-					if (lgt > st)
+					if (templateTextBox.Text.Length > templateTextBox.SelectionStart)
 					{
-						char stg = templateTextBox.Text[templateTextBox.SelectionStart];
-						if (stg == '[')
+						if (templateTextBox.Text[templateTextBox.SelectionStart] == '[')
 						{
 							templateTextBox.SelectionStart++;
 						}
@@ -754,8 +745,7 @@ namespace App
 
 		private void OnTemplateLeave(object sender, System.EventArgs e)
 		{
-			int lgth = templateTextBox.SelectionLength;
-			if (lgth > 0)
+			if (templateTextBox.SelectionLength > 0)
 			{
 				HasSelection = true;
 			}
@@ -841,11 +831,7 @@ namespace App
 
 		private void OnLetterCodeClick(object sender, System.EventArgs e)
 		{
-			string str = "";
-			str = str + "Ο";
-			str = str + BuildLetterCode();
-			str = str + @"\";
-			InsertAtCursor(str);
+			InsertAtCursor("Ο" + BuildLetterCode() + @"\");
 		}
 
 		private void OnUpperCaseChanged(object sender, System.EventArgs e)
@@ -973,7 +959,7 @@ namespace App
 		private void OnSaveAsClick(object sender, System.EventArgs e)
 		{
 			SyncLanguage();
-			bool saved = SaveAs();
+			SaveAs();
 		}
 
 		private void OnOpenClick(object sender, System.EventArgs e)
@@ -995,9 +981,9 @@ namespace App
 				{
 					System.IO.File.Delete(CurrentFilePath);
 				}
-				StreamWriter s = new StreamWriter(CurrentFilePath);
-				s.Write(templateTextBox.Text);
-				s.Close();
+				StreamWriter writer = new StreamWriter(CurrentFilePath);
+				writer.Write(templateTextBox.Text);
+				writer.Close();
 				SavedText = templateTextBox.Text;
 				fileNameLabel.Text = CurrentStrings["_NewFileName"];
 				IsModified = false;
@@ -1127,8 +1113,8 @@ namespace App
 		private void OnSaveTemplateClick(object sender, System.EventArgs e)
 		{
 			SyncLanguage();
-			System.Windows.Forms.DialogResult dr = templateSaveDialog.ShowDialog();
-			if ((dr == System.Windows.Forms.DialogResult.Yes) || (dr == System.Windows.Forms.DialogResult.OK))
+			System.Windows.Forms.DialogResult result = templateSaveDialog.ShowDialog();
+			if ((result == System.Windows.Forms.DialogResult.Yes) || (result == System.Windows.Forms.DialogResult.OK))
 			{
 				if (jargCore.EncodeTemplateToFile(templateTextBox.Text, templateSaveDialog.FileName))
 				{ 
@@ -1147,7 +1133,7 @@ namespace App
 		private void OnCreditsClick(object sender, System.EventArgs e)
 		{
 			CreditsForm credits = new CreditsForm();
-			System.Windows.Forms.DialogResult result = credits.ShowDialog();
+			credits.ShowDialog();
 		}
 
 		private void OnRegenerateClick(object sender, System.EventArgs e)
@@ -1167,9 +1153,9 @@ namespace App
 
 		private void OnCodeTableClick(object sender, System.EventArgs e)
 		{
-			StreamWriter s = new StreamWriter(AppDirectory + "info.xml");
-			s.Write(templateTextBox.Text);
-			s.Close();
+			StreamWriter writer = new StreamWriter(AppDirectory + "info.xml");
+			writer.Write(templateTextBox.Text);
+			writer.Close();
 			MainForm codeTable = new MainForm();
 			codeTable.ShowDialog();
 		}
